@@ -1,0 +1,9 @@
+using System;
+using System.Web.UI;
+
+namespace FT
+{
+    public class BasePage : Page
+    {
+    }
+}
