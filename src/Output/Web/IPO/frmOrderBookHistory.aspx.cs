@@ -20,8 +20,8 @@ public partial class IPO_frmOrderBookHistory : FT.BasePage
         {
             if (!Page.IsPostBack)
             {
-                string strIPOCode = Request.QueryString["IPOCode"].ToString().Trim();
-                string strApplnNo = Request.QueryString["ApplicationNo"].ToString().Trim();
+                string strIPOCode = Request.QueryString["IPOCode"].Trim();
+                string strApplnNo = Request.QueryString["ApplicationNo"].Trim();
 
                 BindHistory(strIPOCode, strApplnNo);
             }
