@@ -140,19 +140,19 @@ public partial class IPO_frmOrderBookHistory : FT.BasePage
             {
                 grdTransactionBook.DataSource = Response.ResponseDataset.Tables[0];
                 
-                (lblApplicationNo.Text) = Response.ResponseDataset.Tables[0].Rows[0]["nApplicationNo"].ToString();
-                (lblBranchId.Text) = Response.ResponseDataset.Tables[0].Rows[0]["GroupID"].ToString();
-                (lblClientId.Text) = Response.ResponseDataset.Tables[0].Rows[0]["ClientId"].ToString();
-                (lblClientName.Text) = Response.ResponseDataset.Tables[0].Rows[0]["ClientName"].ToString();
-                (lblIPOCode.Text) = Response.ResponseDataset.Tables[0].Rows[0]["sIPOCode"].ToString();
-                (lblIPOName.Text) = Response.ResponseDataset.Tables[0].Rows[0]["sIPOName"].ToString();
+                lblApplicationNo.Text = Response.ResponseDataset.Tables[0].Rows[0]["nApplicationNo"].ToString();
+                lblBranchId.Text = Response.ResponseDataset.Tables[0].Rows[0]["GroupID"].ToString();
+                lblClientId.Text = Response.ResponseDataset.Tables[0].Rows[0]["ClientId"].ToString();
+                lblClientName.Text = Response.ResponseDataset.Tables[0].Rows[0]["ClientName"].ToString();
+                lblIPOCode.Text = Response.ResponseDataset.Tables[0].Rows[0]["sIPOCode"].ToString();
+                lblIPOName.Text = Response.ResponseDataset.Tables[0].Rows[0]["sIPOName"].ToString();
                 if (Response.ResponseDataset.Tables[0].Rows[0]["nPaymentMode"].ToString().Trim() == "1")
                 {
-                    (lblPaymentMode.Text) = "Payment Gateway";
+                    lblPaymentMode.Text = "Payment Gateway";
                 }
                 else
                 {
-                    (lblPaymentMode.Text) = "Cheque";
+                    lblPaymentMode.Text = "Cheque";
                 }
 
             }
