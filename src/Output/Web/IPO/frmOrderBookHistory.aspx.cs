@@ -125,7 +125,7 @@ public partial class IPO_frmOrderBookHistory : FT.BasePage
     {
         try
         {
-            GenericResponse Response = new GenericResponse();
+            GenericResponse Response;
 
             if (GenericConfigManager.IsAdminUser)
             {
